@@ -9,7 +9,7 @@ namespace SDKMain
 {
     public class SDKMain
     {
-        public static SvcLogger svcLogger = null;
+        public static SvcLogger svcLogger = new SvcLogger();
         public static void Main(string[] args)
         {  
             ATLHelper.ATLHelper helper = new ConcreteATLHelper();
