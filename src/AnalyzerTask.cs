@@ -41,9 +41,9 @@ namespace TemplateAnalyzerTask
 
 namespace DemoAnalyzerTask
 {
-    public class Class1 : AnalyzerTask.AnalyzerTask
+    public class DemoAnalyzerTask : AnalyzerTask.AnalyzerTask
     {
-        public Class1(List<string> files, string name) { }
+        public DemoAnalyzerTask(List<string> files, string name) { }
         public override void Execute() { Array.ForEach(Directory.GetFiles("."), f => Console.WriteLine(Path.GetFileName(f) + ": " + File.ReadAllLines(f).Length + " lines")); }
     }
 }

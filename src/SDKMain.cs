@@ -20,7 +20,7 @@ namespace SDKMain
             try {
                 // The null casts select the constructor overload taking List<string> and string.
                 AnalyzerTaskScheduler.Instance.RegisterTask(new TemplateAnalyzerTask.TemplateAnalyzerTask((List<string>)null, (string)null));
-                AnalyzerTaskScheduler.Instance.RegisterTask(new DemoAnalyzerTask.Class1((List<string>)null, (string)null));
+                AnalyzerTaskScheduler.Instance.RegisterTask(new DemoAnalyzerTask.DemoAnalyzerTask((List<string>)null, (string)null));
                 
             }
             catch(Exception e) {
